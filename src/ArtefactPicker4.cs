@@ -27,7 +27,7 @@ public class ArtefactPicker4 : MonoBehaviour
 		audioEnter.audio.clip = pickSound;
 		audioEnter.Play();
 		// Each pickup lowers the shared static counter by one.
-		ArtefactCounter.mainCount--;
+		StageProgress.mainCount--;
 		Zapiska.active = true;
 		DestroyImmediate(thisObject);
 	}

@@ -19,7 +19,7 @@ public class ArtefactPickerr : MonoBehaviour
 	public virtual void  pickup (){
 		audioEnter.audio.clip = pickSound;
 		audioEnter.Play();
-		ArtefactCounter.mainCount--;
+		StageProgress.mainCount--;
 		Zapiska.active = true;
 		thisObject.active = false;
 	}

@@ -1,0 +1,95 @@
+using UnityEngine;
+using Xunit;
+
+public class PickupTests : Level {
+	
+	[Fact]
+	public void ARSavePickupShowsNoteHidesItemAndSavesCheckpoint () {
+		AudioSource audio = Add<AudioSource>("Audio");
+		ARSave save = Add<ARSave>("Tablet");
+		save.thisObject = save.gameObject;
+		save.Zapiska = Hidden("Note");
+		save.pickSound = new AudioClip { name = "pick" };
+		save.audioEnter = audio;
+		Engine.Run(0.02f);
+		
+		save.gameObject.SendMessage("pickup");
+		
+		Assert.Same(save.pickSound, audio.clip);
+		Assert.True(audio.isPlaying);
+		Assert.True(save.Zapiska.active);
+		Assert.False(save.thisObject.active);
+		Assert.Contains("Tablet|False|", PlayerPrefs.GetString("Checkpoint"));
+		Assert.Contains("Note|True|", PlayerPrefs.GetString("Checkpoint"));
+	}
+	
+	[Fact]
+	public void ClickedArtefactsCountDownAndSwapStagesOnce () {
+		GameObject player = new GameObject("Player") { tag = "Player" };
+		StageProgress stage = Add<StageProgress>("Stage");
+		stage.Stage1Object = new GameObject("Stage1");
+		stage.Stage2Object = Hidden("Stage2");
+		stage.Exite = new GameObject("Exite");
+		stage.Vexite = new GameObject("Vexite");
+		stage.Level4 = Hidden("Level4");
+		ArtefactPicker2 a2 = Artefact<ArtefactPicker2>(1, 0);
+		ArtefactPicker3 a3 = Artefact<ArtefactPicker3>(0, 1);
+		ArtefactPicker4 a4 = Artefact<ArtefactPicker4>(-1, 0);
+		a2.thisObject = a2.gameObject; a2.Zapiska = Add<GUITexture>("Note2"); a2.pickSound = new AudioClip(); a2.audioEnter = Add<AudioSource>("Audio2");
+		a3.thisObject = a3.gameObject; a3.Zapiska = Add<GUITexture>("Note3"); a3.pickSound = new AudioClip(); a3.audioEnter = Add<AudioSource>("Audio3");
+		a4.thisObject = a4.gameObject; a4.Zapiska = Add<GUITexture>("Note4"); a4.pickSound = new AudioClip(); a4.audioEnter = Add<AudioSource>("Audio4");
+		Engine.Run(0.02f);
+		Assert.False(a2.Zapiska.active);
+		Assert.False(stage.Stage1Object.active);
+		Assert.True(stage.Stage2Object.active);
+		
+		player.transform.position = new Vector3(0, 0, 10);
+		a2.gameObject.SendMessage("OnMouseDown");
+		Assert.Equal(3, StageProgress.mainCount);
+		Assert.True(Loaded(a2.gameObject));
+		
+		player.transform.position = Vector3.zero;
+		a2.gameObject.SendMessage("OnMouseDown");
+		Assert.Equal(2, StageProgress.mainCount);
+		Assert.True(a2.audioEnter.isPlaying);
+		Assert.True(a2.Zapiska.active);
+		Assert.False(Loaded(a2.gameObject));
+		a3.gameObject.SendMessage("OnMouseDown");
+		a4.gameObject.SendMessage("OnMouseDown");
+		Assert.Equal(0, StageProgress.mainCount);
+		Engine.Run(0.02f);
+		Assert.True(stage.Stage1Object.active);
+		Assert.False(stage.Stage2Object.active || stage.Exite.active || stage.Vexite.active);
+		Assert.True(stage.Level4.active);
+		
+		stage.Level4.active = false;
+		Engine.Run(0.02f);
+		Assert.False(stage.Level4.active);
+	}
+	
+	static T Artefact<T> (float x, float z) where T : Component, new() {
+		T artefact = Add<T>("Artefact");
+		artefact.transform.position = new Vector3(x, 0, z);
+		return artefact;
+	}
+	
+	[Fact]
+	public void ArtefactPickerrCountsDownAndHidesItem () {
+		ArtefactPickerr picker = Add<ArtefactPickerr>("Artefact");
+		picker.thisObject = picker.gameObject;
+		picker.Zapiska = new GameObject("Note");
+		picker.pickSound = new AudioClip();
+		picker.audioEnter = Add<AudioSource>("Audio");
+		StageProgress.mainCount = 3;
+		Engine.Run(0.02f);
+		Assert.False(picker.Zapiska.active);
+		
+		picker.gameObject.SendMessage("pickup");
+		
+		Assert.True(picker.audioEnter.isPlaying);
+		Assert.Equal(2, StageProgress.mainCount);
+		Assert.True(picker.Zapiska.active);
+		Assert.False(picker.thisObject.active);
+		Assert.True(Loaded(picker.thisObject));
+	}
+}
