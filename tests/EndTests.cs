@@ -26,4 +26,33 @@ public class EndTests : Level {
 		Assert.False(end.thisObject.active);
 		Assert.Equal(1, fade.alpha);
 	}
+	
+	[Fact]
+	public void SLWinShowsScreenAndLoadsSelectLevelAfterThreeSeconds () {
+		SLWin win = Add<SLWin>("Win");
+		win.thisObject1 = Hidden("WinScreen");
+		Application.LoadLevel("level1");
+		
+		win.gameObject.SendMessage("dead");
+		Assert.True(win.thisObject1.active);
+		Engine.Run(2.98f);
+		Assert.Equal("level1", Application.loadedLevelName);
+		Engine.Run(0.02f);
+		Assert.Equal("selectlevel", Application.loadedLevelName);
+	}
+	
+	[Fact]
+	public void WinDeadSwitchesCameraOffAndShowsDeadScreenAfter27Seconds () {
+		WinDead end = Add<WinDead>("End");
+		end.GameCamera = Add<Camera>("Camera");
+		end.GameCamera.active = false;
+		end.DeadScreen = Hidden("DeadScreen");
+		
+		Engine.Run(26.98f);
+		Assert.True(end.GameCamera.active);
+		Assert.False(end.DeadScreen.active);
+		Engine.Run(0.02f);
+		Assert.False(end.GameCamera.active);
+		Assert.True(end.DeadScreen.active);
+	}
 }

@@ -92,4 +92,102 @@ public class PickupTests : Level {
 		Assert.False(picker.thisObject.active);
 		Assert.True(Loaded(picker.thisObject));
 	}
+	
+	[Fact]
+	public void ArtefactPickerShowsObjectsAndWaveAndDestroysItemAtOnce () {
+		ArtefactPicker picker = Add<ArtefactPicker>("Artefact");
+		picker.thisObject = picker.gameObject;
+		picker.thisObjects = Hidden("Shown");
+		picker.Wave = Hidden("Wave");
+		
+		picker.gameObject.SendMessage("pickup");
+		
+		Assert.True(picker.thisObjects.active);
+		Assert.True(picker.Wave.active);
+		Assert.False(Loaded(picker.thisObject));
+	}
+	
+	[Fact]
+	public void ItemPickupShowsObjectsAndDestroysItemAtOnce () {
+		ItemPickup item = Add<ItemPickup>("Item");
+		item.thisObject = item.gameObject;
+		item.thisObjects = Hidden("Shown");
+		
+		item.gameObject.SendMessage("pickup");
+		
+		Assert.True(item.thisObjects.active);
+		Assert.False(Loaded(item.thisObject));
+	}
+	
+	[Fact]
+	public void ON1OBJSwapsObjectsAndPlaysSound () {
+		ON1OBJ on = Add<ON1OBJ>("Switch");
+		on.thisObject = on.gameObject;
+		on.monstr = new GameObject("Monster");
+		on.thisObject1 = Hidden("Shown");
+		on.pickSound = new AudioClip();
+		on.audioEnter = Add<AudioSource>("Audio");
+		
+		on.gameObject.SendMessage("com");
+		
+		Assert.False(on.thisObject.active || on.monstr.active);
+		Assert.True(on.thisObject1.active);
+		Assert.Same(on.pickSound, on.audioEnter.clip);
+		Assert.True(on.audioEnter.isPlaying);
+	}
+	
+	[Fact]
+	public void BarrierDisablerHidesBarriersAndDestroysItselfAtFrameEnd () {
+		BarrierDisabler disabler = Add<BarrierDisabler>("Lever");
+		disabler.thisObject = disabler.gameObject;
+		disabler.Barer = new GameObject("Barer");
+		disabler.BarerVorota = new GameObject("BarerVorota");
+		
+		disabler.gameObject.SendMessage("GGame1");
+		Assert.False(disabler.Barer.active || disabler.BarerVorota.active);
+		Assert.True(Loaded(disabler.thisObject));
+		Engine.Run(0.02f);
+		Assert.False(Loaded(disabler.thisObject));
+	}
+	
+	[Fact]
+	public void RicarPickupPlaysSoundAndClipAndDestroysItselfAtFrameEnd () {
+		RicarPickup pickup = Add<RicarPickup>("Pickup");
+		pickup.thisObject = pickup.gameObject;
+		pickup.Ricar = new GameObject("Ricar");
+		pickup.Ricar.AddComponent<Animation>();
+		pickup.RicarClip = new AnimationClip { name = "ride" };
+		pickup.pickSound = new AudioClip();
+		pickup.audioEnter = Add<AudioSource>("Audio");
+		
+		pickup.gameObject.SendMessage("GGame2");
+		Assert.Same(pickup.pickSound, pickup.audioEnter.clip);
+		Assert.True(pickup.audioEnter.isPlaying);
+		Assert.True(pickup.Ricar.animation.IsPlaying("ride"));
+		Assert.True(Loaded(pickup.thisObject));
+		Engine.Run(0.02f);
+		Assert.False(Loaded(pickup.thisObject));
+	}
+	
+	[Fact]
+	public void TriggerAnimationPlaysSoundAndClipAndDestroysTrigger () {
+		TriggerAnimation trigger = Add<TriggerAnimation>("Trigger");
+		trigger.thisObject = trigger.gameObject;
+		trigger.Ricar = new GameObject("Ricar");
+		trigger.Ricar.AddComponent<Animation>();
+		trigger.AnimationToPlay = new AnimationClip { name = "jump" };
+		trigger.pickSound = new AudioClip();
+		trigger.audioEnter = Add<AudioSource>("Audio");
+		Collider player = Add<Collider>("Player");
+		player.gameObject.tag = "Player";
+		Engine.Run(0.02f);
+		
+		trigger.gameObject.SendMessage("OnTriggerEnter", player);
+		Engine.Run(0.02f);
+		
+		Assert.Same(trigger.pickSound, trigger.audioEnter.clip);
+		Assert.True(trigger.audioEnter.isPlaying);
+		Assert.True(trigger.Ricar.animation.IsPlaying("jump"));
+		Assert.False(Loaded(trigger.thisObject));
+	}
 }
