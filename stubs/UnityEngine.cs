@@ -207,11 +207,6 @@ namespace UnityEngine {
 	public class GUITexture : Behaviour {
 	}
 	
-	public class GUIText : Behaviour {
-		
-		public string text;
-	}
-	
 	public class ParticleEmitter : Component {
 		
 		public bool emit = true;
@@ -222,7 +217,6 @@ namespace UnityEngine {
 	
 	public class Time {
 		
-		public static float time { get { return (float)Engine.now; } }
 		public static float deltaTime { get { return Engine.frameTime; } }
 	}
 	
