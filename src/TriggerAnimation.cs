@@ -14,12 +14,14 @@ public class TriggerAnimation : MonoBehaviour
     public virtual void OnTriggerEnter(Collider other)
     {
         if (other.collider.tag == "Player")
+        {
             audioEnter.audio.clip = pickSound;
-        audioEnter.Play();
-        // The clip is assigned before Play so Ricar plays AnimationToPlay rather than its default
-        // clip.
-        Ricar.animation.clip = AnimationToPlay;
-        Ricar.animation.Play();
-        GameObject.Destroy(thisObject);
+            audioEnter.Play();
+            // The clip is assigned before Play so Ricar plays AnimationToPlay rather than its default
+            // clip.
+            Ricar.animation.clip = AnimationToPlay;
+            Ricar.animation.Play();
+            GameObject.Destroy(thisObject);
+        }
     }
 }

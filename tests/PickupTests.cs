@@ -170,7 +170,7 @@ public class PickupTests : Level {
 	}
 	
 	[Fact]
-	public void TriggerAnimationPlaysSoundAndClipAndDestroysTrigger () {
+	public void TriggerAnimationPlaysSoundAndClipAndDestroysTriggerForPlayerOnly () {
 		TriggerAnimation trigger = Add<TriggerAnimation>("Trigger");
 		trigger.thisObject = trigger.gameObject;
 		trigger.Ricar = new GameObject("Ricar");
@@ -181,6 +181,12 @@ public class PickupTests : Level {
 		Collider player = Add<Collider>("Player");
 		player.gameObject.tag = "Player";
 		Engine.Run(0.02f);
+		
+		trigger.gameObject.SendMessage("OnTriggerEnter", Add<Collider>("Box"));
+		Engine.Run(0.02f);
+		Assert.False(trigger.audioEnter.isPlaying);
+		Assert.False(trigger.Ricar.animation.IsPlaying("jump"));
+		Assert.True(Loaded(trigger.thisObject));
 		
 		trigger.gameObject.SendMessage("OnTriggerEnter", player);
 		Engine.Run(0.02f);
