@@ -38,7 +38,7 @@ public class RejagOpenDoor : MonoBehaviour {
 	public virtual IEnumerator  Close (){
 		Door.animation.clip = DoorClose;
 		Door.animation.Play();
-		yield return new WaitForSeconds( DoorOpen.length );
+		yield return new WaitForSeconds( DoorClose.length );
 		dclosed = true;
 		thisObjects.animation.clip = ClosedClip;
 		thisObjects.animation.Play();
